@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class Energy4 : MonoBehaviour
+{
+	public Energy4()
+	{
+	}
+
+	/// <summary>
+	/// Any collider entering removes the trigger and the wall, then plays the heartbeat.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider col)
+	{
+		UnityEngine.Object.Destroy(trigger);
+		UnityEngine.Object.Destroy(WallRemove);
+		HeartBeat.Play();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

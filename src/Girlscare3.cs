@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class Girlscare3 : MonoBehaviour
+{
+	public Girlscare3()
+	{
+	}
+
+	/// <summary>
+	/// Shows both rigs at once, then removes the trigger and the wall.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider col)
+	{
+		ZombieRig.SetActive(true);
+		UnityEngine.Object.Destroy(trigger);
+		UnityEngine.Object.Destroy(WallRemove);
+		ZombieRig2.SetActive(true);
+		HeartBeat.Play();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

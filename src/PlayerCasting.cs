@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class PlayerCasting : MonoBehaviour
+{
+	public PlayerCasting()
+	{
+	}
+
+	public virtual void Update()
+	{
+		RaycastHit hitInfo = default(RaycastHit);
+		// The distance keeps its last value when the ray hits nothing.
+		if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hitInfo))
+		{
+			ToTarget = hitInfo.distance;
+			DistanceFromTarget = ToTarget;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
