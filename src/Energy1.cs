@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class Energy1 : MonoBehaviour
 {
+	public GameObject trigger;
+	public GameObject WallRemove;
+	public AudioSource HeartBeat;
+
 	public Energy1()
 	{
 	}

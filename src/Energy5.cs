@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class Energy5 : MonoBehaviour
 {
+	public GameObject trigger;
+	public GameObject WallRemove;
+	public AudioSource HeartBeat;
+
 	public Energy5()
 	{
 	}

@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class GhostAnim : MonoBehaviour
 {
+	public GameObject ZombieRig;
+	public AudioSource HeartBeat;
+
 	public GhostAnim()
 	{
 	}

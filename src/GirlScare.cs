@@ -4,6 +4,12 @@ using UnityEngine;
 [Serializable]
 public partial class GirlScare : MonoBehaviour
 {
+	public GameObject ZombieRig;
+	public GameObject trigger;
+	public GameObject WallRemove;
+	public GameObject ZombieRig2;
+	public AudioSource HeartBeat;
+
 	public GirlScare()
 	{
 	}

@@ -4,6 +4,12 @@ using UnityEngine;
 [Serializable]
 public partial class InputHandlerPattern : MonoBehaviour
 {
+	public bool continuousScan;
+	public OuyaPlayer player;
+	public DeadzoneType deadzoneType;
+	public float deadzone;
+	public float triggerThreshold;
+
 	/// <summary>
 	/// Defaults apply to player one, with a rescaled deadzone of 0.25 and triggers counting as
 	/// pressed past 0.2.

@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class JumpscareABH : MonoBehaviour
 {
+	public GameObject ZombieRig;
+	public GameObject trigger;
+	public GameObject WallRemove;
+
 	public JumpscareABH()
 	{
 	}

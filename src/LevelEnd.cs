@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class LevelEnd : MonoBehaviour
 {
+	public AudioSource HeartBeat;
+	public GameObject ZombieRig;
+	public GameObject trigger;
+
 	public LevelEnd()
 	{
 	}

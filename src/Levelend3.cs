@@ -7,6 +7,8 @@ using UnityEngine.SceneManagement;
 [Serializable]
 public partial class Levelend3 : MonoBehaviour
 {
+	public AudioSource HeartBeat;
+
 	public Levelend3()
 	{
 	}

@@ -5,6 +5,9 @@ using UnityEngine.UI;
 [Serializable]
 public partial class OpenDoor001 : MonoBehaviour
 {
+	public float TheDistance;
+	public GameObject TextDisplay;
+
 	public OpenDoor001()
 	{
 		// Takes the shared distance at construction, before any raycast this frame.

@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class PlayerCasting : MonoBehaviour
 {
+	public float ToTarget;
+	public static float DistanceFromTarget;
+
 	public PlayerCasting()
 	{
 	}

@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class girlscare2 : MonoBehaviour
 {
+	public GameObject ZombieRig;
+	public GameObject trigger;
+
 	public girlscare2()
 	{
 	}

@@ -4,6 +4,8 @@ using UnityEngine;
 [Serializable]
 public partial class slenderGone : MonoBehaviour
 {
+	public GameObject ZombieRig;
+
 	public slenderGone()
 	{
 	}
