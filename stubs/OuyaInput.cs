@@ -75,13 +75,15 @@ public static class OuyaInput
 		{
 			foreach (OuyaAxis axis in Enum.GetValues(typeof(OuyaAxis)))
 			{
-				axes[Name(axis, player)] = Input.GetAxisRaw(Name(axis, player));
+				string name = Name(axis, player);
+				axes[name] = Input.GetAxisRaw(name);
 			}
 			foreach (OuyaButton button in Enum.GetValues(typeof(OuyaButton)))
 			{
-				if (Input.GetKey(Name(button, player)))
+				string name = Name(button, player);
+				if (Input.GetKey(name))
 				{
-					held.Add(Name(button, player));
+					held.Add(name);
 				}
 			}
 		}
