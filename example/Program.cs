@@ -100,7 +100,7 @@ public static class Program
 			Console.WriteLine(script.Name + ": " + string.Join(", ", new[] { Scene.Describe(added), load }.Where(part => part != "")));
 		}
 
-		// The door stands 5 units ahead; the player walks toward it, one unit a frame.
+		// The door stands 5 units ahead; the player walks toward it, one unit a frame, then presses O.
 		PlayerCasting casting = player.AddComponent<PlayerCasting>();
 		OpenDoor001 door = (OpenDoor001)Scene.Add(typeof(OpenDoor001));
 		door.gameObject.AddComponent<Collider>();
@@ -113,6 +113,10 @@ public static class Program
 			door.Update();
 			Console.WriteLine("OpenDoor001: distance " + PlayerCasting.DistanceFromTarget + ", prompt '" + prompt.text + "', " + Scene.Describe(door));
 		}
+		Input.keysDown.Add("o");
+		door.Update();
+		Input.keysDown.Clear();
+		Console.WriteLine("OpenDoor001, O pressed: " + Scene.Describe(door));
 
 		// Player one's controller: the left stick inside the deadzone, the right one past it, the left
 		// trigger under the threshold, the right one over it, and A held until the last frame.

@@ -17,12 +17,19 @@ public partial class OpenDoor001 : MonoBehaviour
 	public virtual void Update()
 	{
 		TheDistance = PlayerCasting.DistanceFromTarget;
-		// Any distance of two units or less, including zero, shows the prompt and plays the
-		// animation.
+		// Any distance of two units or less, including zero, shows the prompt, and pressing O there
+		// plays the animation; farther away the prompt is cleared.
 		if (!(TheDistance > 2))
 		{
 			TextDisplay.GetComponent<Text>().text = "Press 'O' To Open Door";
-			GetComponent<Animation>().Play("Door001Anim");
+			if (Input.GetKeyDown("o"))
+			{
+				GetComponent<Animation>().Play("Door001Anim");
+			}
+		}
+		else
+		{
+			TextDisplay.GetComponent<Text>().text = "";
 		}
 	}
 

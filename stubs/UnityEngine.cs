@@ -197,6 +197,10 @@ namespace UnityEngine
 	{
 		public static Dictionary<string, float> axes = new Dictionary<string, float>();
 		public static HashSet<string> keys = new HashSet<string>();
+		/// <summary>
+		/// The keys pressed down this frame; whoever plays the engine's part clears it between frames.
+		/// </summary>
+		public static HashSet<string> keysDown = new HashSet<string>();
 
 		public static float GetAxisRaw(string axisName)
 		{
@@ -208,6 +212,11 @@ namespace UnityEngine
 		public static bool GetKey(string name)
 		{
 			return keys.Contains(name);
+		}
+
+		public static bool GetKeyDown(string name)
+		{
+			return keysDown.Contains(name);
 		}
 	}
 

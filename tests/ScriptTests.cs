@@ -77,7 +77,7 @@ public class ScriptTests
 	}
 
 	[Fact]
-	public void DoorPromptsFromTwoUnitsAndKeepsDistanceOnAMiss()
+	public void DoorPromptsFromTwoUnitsOpensOnOAndKeepsDistanceOnAMiss()
 	{
 		PlayerCasting casting = player.gameObject.AddComponent<PlayerCasting>();
 		OpenDoor001 door = (OpenDoor001)Scene.Add(typeof(OpenDoor001));
@@ -97,6 +97,11 @@ public class ScriptTests
 		door.Update();
 		Assert.Equal(1.5f, PlayerCasting.DistanceFromTarget);
 		Assert.Equal("Press 'O' To Open Door", prompt.text);
+		Assert.False(animation.isPlaying);
+
+		Input.keysDown.Add("o");
+		door.Update();
+		Input.keysDown.Clear();
 		Assert.Equal("Door001Anim", animation.clip);
 
 		// Turned away, the ray hits nothing.
