@@ -13,7 +13,7 @@ public partial class PlayerCasting : MonoBehaviour
 
 	public virtual void Update()
 	{
-		RaycastHit hitInfo = default(RaycastHit);
+		RaycastHit hitInfo;
 		// The distance keeps its last value when the ray hits nothing.
 		if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hitInfo))
 		{
