@@ -19,7 +19,7 @@ public partial class OpenDoor001 : MonoBehaviour
 		TheDistance = PlayerCasting.DistanceFromTarget;
 		// Any distance of two units or less, including zero, shows the prompt, and pressing O there
 		// plays the animation; farther away the prompt is cleared.
-		if (!(TheDistance > 2))
+		if (TheDistance <= 2)
 		{
 			TextDisplay.GetComponent<Text>().text = "Press 'O' To Open Door";
 			if (Input.GetKeyDown("o"))
